@@ -1,0 +1,2 @@
+echo hello from hello.bat
+exit 2
