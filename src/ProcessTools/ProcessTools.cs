@@ -122,9 +122,11 @@ namespace ProcessTools
                 CreateNoWindow = false,
                 UseShellExecute = true,
             };
-            var proc = Process.Start(psi);
-            proc.WaitForExit();
-            return proc.ExitCode;
+            using (var proc = Process.Start(psi))
+            {
+                proc.WaitForExit();
+                return proc.ExitCode;
+            }
         }
     }
 }
