@@ -82,8 +82,7 @@ namespace ProcessTools
 				// process has exited before ExitCode is read, which throws if the process is still
 				// running.
 				proc.WaitForExit();
-                var exitCode = proc.ExitCode;
-				return (exitCode, stdOut, stdErr);
+				return (proc.ExitCode, stdOut, stdErr);
 			}
 		}
 
@@ -101,8 +100,7 @@ namespace ProcessTools
                     throw new InvalidOperationException($"failed to start process psi={p}");
                 }
                 proc.WaitForExit();
-                var exitCode = proc.ExitCode;
-                return exitCode;
+                return proc.ExitCode;
             }
         }
 
