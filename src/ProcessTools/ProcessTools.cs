@@ -120,11 +120,7 @@ namespace ProcessTools
                 CreateNoWindow = false,
                 UseShellExecute = true,
             };
-            using (var proc = Process.Start(psi))
-            {
-                proc.WaitForExit();
-                return proc.ExitCode;
-            }
+            return Run(psi);
         }
     }
 }
